@@ -103,9 +103,9 @@ namespace FanucUpdateIOComments
                     while (!sr.EndOfStream)
                     {
                         s = sr.ReadLine();
-                        // A line is accepted only if it contains '%'. The first line without one
+                        // A line is accepted only if it contains ','. The first line without one
                         // aborts the whole file before any request is sent.
-                        if (s.Contains(@"%"))
+                        if (s.Contains(@","))
                         {
                             io.Add(s);
                             continue;

@@ -60,6 +60,41 @@ namespace FanucUpdateIOComments.Tests
             return Field<GroupBox>(form, "groupBox_update").Enabled && Field<GroupBox>(form, "groupBox_action").Enabled;
         }
 
+        private bool Write(string lines, string type)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, lines);
+            bool ret = (bool)Call(form, "updateComments", file, type);
+            File.Delete(file);
+            return ret;
+        }
+
+        [Fact]
+        public void WritingSendsEveryLineOfTheFile()
+        {
+            Assert.True(Write("1,Start Btn\n2,Stop\n", "DI"));
+            Assert.Equal("DI[1] Start Btn\nDI[2] Stop\n", Encoding.ASCII.GetString(Kept()));
+        }
+
+        [Fact]
+        public void LineWithoutCommaRefusesTheWholeFile()
+        {
+            Assert.False(Write("1,Start\n2 Stop\n", "DI"));
+            Assert.Empty(Kept());
+        }
+
+        [Fact]
+        public void CommentLanguagePicksTheCodePage()
+        {
+            foreach (var (radio, codePage) in new[] { ("radioButton_jp", "Shift_JIS"), ("radioButton_cn", "gb2312") })
+            {
+                Field<RadioButton>(form, radio).PerformClick();
+                Assert.True(Write("1,入力\n", "DI"));
+                byte[] expected = Encoding.ASCII.GetBytes("DI[1] ").Concat(Encoding.GetEncoding(codePage).GetBytes("入力\n")).ToArray();
+                Assert.Equal(expected, Kept());
+            }
+        }
+
         [Fact]
         public void CheckEnablesGroupsOnlyWhenControllerAnswers()
         {
