@@ -40,7 +40,7 @@ namespace FanucUpdateIOComments.Tests
             controller.Stop();
         }
 
-        internal static byte[] Kept()
+        private static byte[] Kept()
         {
             return new WebClient().DownloadData("http://127.0.0.1//md/装备信息.ls");
         }
