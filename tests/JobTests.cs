@@ -19,8 +19,8 @@ namespace FanucUpdateIOComments.Tests
 
         public JobTests()
         {
-            controller.Start();
             form = Shown("en-US");
+            controller.Start();
             Field<TextBox>(form, "textBox_ip").Text = "127.0.0.1";
             // Form1 shows a MessageBox on most paths: close each as it opens
             messageBoxCloser.Tick += (s, e) =>
