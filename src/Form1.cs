@@ -24,6 +24,9 @@ namespace FanucUpdateIOComments
         // marks if current robot has been backuped
         private bool HasBackuped = false;
 
+        // IP address of the robot that has been backuped
+        private string backupedIp;
+
         private System.ComponentModel.IContainer components = null;
         private OpenFileDialog openFileDialog1;
         private Button button_updateDI;
@@ -54,7 +57,21 @@ namespace FanucUpdateIOComments
             PingOptions options = new PingOptions();
             options.DontFragment = true;
             // 1 second time out
-            PingReply reply = pingSender.Send(ip, 1000);
+            PingReply reply;
+            try
+            {
+                reply = pingSender.Send(ip, 1000);
+            }
+            catch (PingException)
+            {
+                // the address can't be resolved
+                return false;
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                // the same, as Mono reports it
+                return false;
+            }
             // Only IPStatus.Success counts as reachable. Timeouts and unreachable replies both
             // return false.
             if (reply.Status == IPStatus.Success)
@@ -245,9 +262,9 @@ namespace FanucUpdateIOComments
                 return;
             }
 
-            // HasBackuped is set only by a successful backup and is never reset. One backup
-            // therefore unlocks clearing for any IP typed in later.
-            if (!HasBackuped)
+            // HasBackuped is set only by a successful backup, and unlocks clearing only for the
+            // IP that was backed up.
+            if (!HasBackuped || ip != backupedIp)
             {
                 MessageBox.Show(@"请先备份！");
                 return;
@@ -336,6 +353,7 @@ namespace FanucUpdateIOComments
 
             // Set only after the download succeeded, because clearing depends on it.
             HasBackuped = true;
+            backupedIp = ip;
             MessageBox.Show($@"设置已备份到 {truepath}。");
         }
 

@@ -98,7 +98,7 @@ namespace FanucUpdateIOComments.Tests
         [Fact]
         public void CheckEnablesGroupsOnlyWhenControllerAnswers()
         {
-            foreach (string ip in new[] { "", "127" })
+            foreach (string ip in new[] { "", "127", "1.2.3.4.5" })
             {
                 Field<TextBox>(form, "textBox_ip").Text = ip;
                 Click("button_check_Click");
@@ -142,6 +142,16 @@ namespace FanucUpdateIOComments.Tests
             Send("ioGI.htm?ioc=Code&range=3");
             string all = Encoding.ASCII.GetString(Kept());
 
+            Click("button_empty_Click");
+            Assert.Equal(all, Encoding.ASCII.GetString(Kept()));
+
+            // a backup of another robot does not unlock this one
+            var other = new RobotController();
+            other.Start("127.0.0.2");
+            Field<TextBox>(form, "textBox_ip").Text = "127.0.0.2";
+            Click("button_backup_Click");
+            other.Stop();
+            Field<TextBox>(form, "textBox_ip").Text = "127.0.0.1";
             Click("button_empty_Click");
             Assert.Equal(all, Encoding.ASCII.GetString(Kept()));
 

@@ -25,9 +25,9 @@ namespace Stubs
             Thread.Sleep(Timeout.Infinite);
         }
 
-        public void Start()
+        public void Start(string address = "127.0.0.1")
         {
-            listener.Prefixes.Add("http://127.0.0.1:80/");
+            listener.Prefixes.Add("http://" + address + ":80/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }
