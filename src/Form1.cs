@@ -174,6 +174,7 @@ namespace FanucUpdateIOComments
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     Console.WriteLine(@"保存IO时出现错误！" + line);
+                    response.Close();
                     ret = false;
                     return ret;
                 }
@@ -303,12 +304,9 @@ namespace FanucUpdateIOComments
                         return;
                     }
 
-                    // A non-OK status is not treated as an error here. The loop simply moves on to
-                    // the next index.
-                    if (response.StatusCode == HttpStatusCode.OK)
-                    {
-                        response.Close();
-                    }
+                    // A non-OK status is not treated as an error here. The response is closed and
+                    // the loop simply moves on to the next index.
+                    response.Close();
                     index++;
                 }
                 count++;
@@ -327,11 +325,11 @@ namespace FanucUpdateIOComments
             }
 
             Random random = new Random();
-            // Next(101, 299) returns 101 to 298. If a backup file with the same number already
-            // exists, DownloadFile overwrites it.
+            // Next(101, 299) returns 101 to 298. The time in front keeps earlier backups from
+            // being overwritten.
             int a = random.Next(101, 299);
 
-            string filename = a.ToString();
+            string filename = DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + a.ToString();
             string DirPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             string truepath = Path.Combine(DirPath, @"装备信息_" + filename + @".ls");
             
@@ -539,8 +537,8 @@ namespace FanucUpdateIOComments
             }
             catch (WebException Message)
             {
-                // Matches on the localized exception text, so these branches only fire under a
-                // Chinese-language framework. Errors that match no branch return without any
+                // Matches on the localized exception text, so the first two branches only fire
+                // under a Chinese-language framework. Errors that match no branch show their own
                 // message.
                 if (Message.Message.Contains("未能解析"))
                 {
@@ -551,6 +549,9 @@ namespace FanucUpdateIOComments
                 } else if (Message.Status == WebExceptionStatus.ConnectFailure)
                 {
                     MessageBox.Show(m + @" (网络链接不通或IP地址错误)");
+                } else
+                {
+                    MessageBox.Show(m + @" " + Message.Message);
                 }
                 return;
             }
