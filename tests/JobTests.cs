@@ -151,6 +151,7 @@ namespace FanucUpdateIOComments.Tests
             Field<TextBox>(form, "textBox_ip").Text = "127.0.0.2";
             Click("button_backup_Click");
             other.Stop();
+            Assert.Equal("已备份！", Field<Label>(form, "label_status").Text);
             Field<TextBox>(form, "textBox_ip").Text = "127.0.0.1";
             Click("button_empty_Click");
             Assert.Equal(all, Encoding.ASCII.GetString(Kept()));
