@@ -54,8 +54,6 @@ namespace FanucUpdateIOComments
         private bool testConnection(string ip)
         {
             Ping pingSender = new Ping();
-            PingOptions options = new PingOptions();
-            options.DontFragment = true;
             // 1 second time out
             PingReply reply;
             try
