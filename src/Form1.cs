@@ -108,7 +108,6 @@ namespace FanucUpdateIOComments
                 return false;
             }
             var io = new List<string>();
-            bool ret = true;
 
             try
             {
@@ -128,8 +127,7 @@ namespace FanucUpdateIOComments
                         else
                         {
                             MessageBox.Show(@"格式错误！");
-                            ret = false;
-                            return ret;
+                            return false;
                         }
                     }
                 }
@@ -137,8 +135,7 @@ namespace FanucUpdateIOComments
             catch (IOException)
             {
                 MessageBox.Show(@"读取文件失败！");
-                ret = false;
-                return ret;
+                return false;
             }
 
             // Requests run one at a time on the UI thread. On the first failure the method
@@ -165,16 +162,14 @@ namespace FanucUpdateIOComments
                 {
                     MessageBox.Show(Message.Message + @"
 请确保机器人处于T1或T2模式下，并且IP地址输入正确！");
-                    ret = false;
-                    return ret;
+                    return false;
                 }
 
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
                     Console.WriteLine(@"保存IO时出现错误！" + line);
                     response.Close();
-                    ret = false;
-                    return ret;
+                    return false;
                 }
 
                 response.Close();
