@@ -523,7 +523,7 @@ namespace FanucUpdateIOComments
             try
             {
                 url = @"http://" + ip + @"/KAREL/MD_HTTP$HTTPD_GET_STAT";
-                post = (HttpWebRequest)WebRequest.Create(url);
+                post = WebRequest.Create(url);
                 // The status request waits up to 2000 ms, separate from the 1000 ms ping.
                 post.Timeout = 2000;
                 response = (HttpWebResponse) post.GetResponse();
