@@ -158,9 +158,9 @@ namespace FanucUpdateIOComments
                 {
                     response = (HttpWebResponse)post.GetResponse();
                 }
-                catch (WebException Message)
+                catch (WebException ex)
                 {
-                    MessageBox.Show(Message.Message + @"
+                    MessageBox.Show(ex.Message + @"
 请确保机器人处于T1或T2模式下，并且IP地址输入正确！");
                     return false;
                 }
@@ -290,9 +290,9 @@ namespace FanucUpdateIOComments
                     {
                         response = (HttpWebResponse)post.GetResponse();
                     }
-                    catch (WebException Message)
+                    catch (WebException ex)
                     {
-                        MessageBox.Show(Message.Message + @"
+                        MessageBox.Show(ex.Message + @"
 请确保机器人处于T1或T2模式下，并且IP地址输入正确！");
                         return;
                     }
@@ -528,23 +528,23 @@ namespace FanucUpdateIOComments
                 post.Timeout = 2000;
                 response = (HttpWebResponse) post.GetResponse();
             }
-            catch (WebException Message)
+            catch (WebException ex)
             {
                 // Matches on the localized exception text, so the first two branches only fire
                 // under a Chinese-language framework. Errors that match no branch show their own
                 // message.
-                if (Message.Message.Contains("未能解析"))
+                if (ex.Message.Contains("未能解析"))
                 {
                     MessageBox.Show(m + @"机器人离线，请确保IP地址正确，机器人与电脑处于同一网络中。");
-                } else if (Message.Message.Contains("远程"))
+                } else if (ex.Message.Contains("远程"))
                 {
                     MessageBox.Show(m + @"机器人离线或MD:/HTTP/目录下文件版本与实际文件不符。");
-                } else if (Message.Status == WebExceptionStatus.ConnectFailure)
+                } else if (ex.Status == WebExceptionStatus.ConnectFailure)
                 {
                     MessageBox.Show(m + @" (网络链接不通或IP地址错误)");
                 } else
                 {
-                    MessageBox.Show(m + @" " + Message.Message);
+                    MessageBox.Show(m + @" " + ex.Message);
                 }
                 return;
             }
