@@ -148,15 +148,15 @@ namespace FanucUpdateIOComments
                 var tmp = line.Split(',');
                 string url = string.Format("http://{0}/MD/io{3}.htm?ioc={1}&range={2}&sawswitch=1", ip, quoteComment(tmp[1].Trim()), tmp[0].Trim(), type);
 
-                HttpWebRequest post = (HttpWebRequest)WebRequest.Create(url);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 Console.WriteLine(url);
-                post.Method = "GET";
-                post.KeepAlive = false;
+                request.Method = "GET";
+                request.KeepAlive = false;
 
                 HttpWebResponse response;
                 try
                 {
-                    response = (HttpWebResponse)post.GetResponse();
+                    response = (HttpWebResponse)request.GetResponse();
                 }
                 catch (WebException ex)
                 {
@@ -264,7 +264,7 @@ namespace FanucUpdateIOComments
                 return;
             }
 
-            HttpWebRequest post;
+            HttpWebRequest request;
             HttpWebResponse response;
             string url, model;
             int index;
@@ -283,12 +283,12 @@ namespace FanucUpdateIOComments
                 while (index <= 1024)
                 {
                     url = string.Format(@"http://{0}/MD/io{1}.htm?ioc={2}&sawswitch=1", ip, model, index.ToString());
-                    post = (HttpWebRequest)WebRequest.Create(url);
-                    post.Method = "GET";
-                    post.KeepAlive = false;
+                    request = (HttpWebRequest)WebRequest.Create(url);
+                    request.Method = "GET";
+                    request.KeepAlive = false;
                     try
                     {
-                        response = (HttpWebResponse)post.GetResponse();
+                        response = (HttpWebResponse)request.GetResponse();
                     }
                     catch (WebException ex)
                     {
@@ -518,15 +518,15 @@ namespace FanucUpdateIOComments
 
             string url;
 
-            WebRequest post;
+            WebRequest request;
             HttpWebResponse response;
             try
             {
                 url = @"http://" + ip + @"/KAREL/MD_HTTP$HTTPD_GET_STAT";
-                post = WebRequest.Create(url);
+                request = WebRequest.Create(url);
                 // The status request waits up to 2000 ms, separate from the 1000 ms ping.
-                post.Timeout = 2000;
-                response = (HttpWebResponse) post.GetResponse();
+                request.Timeout = 2000;
+                response = (HttpWebResponse) request.GetResponse();
             }
             catch (WebException ex)
             {
