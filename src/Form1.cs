@@ -145,8 +145,8 @@ namespace FanucUpdateIOComments
                 // The part before the first comma becomes "range" and the part after it becomes
                 // "ioc". Text after a second comma is ignored. For example, "1,Start" sends
                 // range=1&ioc=Start.
-                var tmp = line.Split(',');
-                string url = string.Format("http://{0}/MD/io{3}.htm?ioc={1}&range={2}&sawswitch=1", ip, quoteComment(tmp[1].Trim()), tmp[0].Trim(), type);
+                var parts = line.Split(',');
+                string url = string.Format("http://{0}/MD/io{3}.htm?ioc={1}&range={2}&sawswitch=1", ip, quoteComment(parts[1].Trim()), parts[0].Trim(), type);
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 Console.WriteLine(url);
@@ -320,9 +320,9 @@ namespace FanucUpdateIOComments
             Random random = new Random();
             // Next(101, 299) returns 101 to 298. The time in front keeps earlier backups from
             // being overwritten.
-            int a = random.Next(101, 299);
+            int suffix = random.Next(101, 299);
 
-            string filename = DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + a.ToString();
+            string filename = DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + suffix.ToString();
             string DirPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             string truepath = Path.Combine(DirPath, @"装备信息_" + filename + @".ls");
             
