@@ -88,11 +88,11 @@ namespace FanucUpdateIOComments
             Encoding e = Encoding.GetEncoding(encoding);
             byte[] b = Encoding.UTF8.GetBytes(comment);
             byte[] conv = Encoding.Convert(Encoding.UTF8, e, b);
-            string ascii_string = e.GetString(conv);
+            string converted = e.GetString(conv);
 
             // UrlEncode turns spaces into '+', so they are rewritten as "%20". For example, "Start
             // Btn" becomes "Start%20Btn".
-            return HttpUtility.UrlEncode(ascii_string, e).Replace("+", "%20");
+            return HttpUtility.UrlEncode(converted, e).Replace("+", "%20");
         }
 
         // read IO name in the file, and update
